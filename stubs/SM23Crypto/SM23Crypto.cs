@@ -34,9 +34,9 @@ namespace SM23Crypto
 
     public class ECCurveFp
     {
-        internal readonly Org.BouncyCastle.Math.EC.ECCurve Curve;
+        internal readonly Bc.EC.ECCurve Curve;
 
-        internal ECCurveFp(Org.BouncyCastle.Math.EC.ECCurve curve)
+        internal ECCurveFp(Bc.EC.ECCurve curve)
         {
             Curve = curve;
         }
@@ -44,9 +44,9 @@ namespace SM23Crypto
 
     public class ECPointFp
     {
-        readonly Org.BouncyCastle.Math.EC.ECPoint point;
+        readonly Bc.EC.ECPoint point;
 
-        internal ECPointFp(Org.BouncyCastle.Math.EC.ECPoint point)
+        internal ECPointFp(Bc.EC.ECPoint point)
         {
             this.point = point;
         }
