@@ -92,20 +92,27 @@ namespace SM2_Sign
 
         private void button_checkSign_Click(object sender, EventArgs e)
         {
-            ECPointFp publicKeyPoint = ECPointFp.Deserialize(publicKey_data, curve.Item1);
-            msgBytes = System.Text.Encoding.UTF8.GetBytes(message_data);
-            s = new BigInteger(sign_data, 10);
-            hash = SM3.SM3Array(msgBytes);
-            h = new BigInteger(SMUtils.arrayToHex(hash), 16);
-            ECPointFp srg = g.multiply(s);
-            ECPointFp th = publicKeyPoint.multiply(h);
-            if (srg.equals(th))
+            try
             {
-                MessageBox.Show("Підпис дійсний!", "Успіх!");
+                ECPointFp publicKeyPoint = ECPointFp.Deserialize(publicKey_data, curve.Item1);
+                msgBytes = System.Text.Encoding.UTF8.GetBytes(message_data);
+                s = new BigInteger(sign_data, 10);
+                hash = SM3.SM3Array(msgBytes);
+                h = new BigInteger(SMUtils.arrayToHex(hash), 16);
+                ECPointFp srg = g.multiply(s);
+                ECPointFp th = publicKeyPoint.multiply(h);
+                if (srg.equals(th))
+                {
+                    MessageBox.Show("Підпис дійсний!", "Успіх!");
+                }
+                else
+                {
+                    MessageBox.Show("Підпис не дійсний!", "Помилка!");
+                }
             }
-            else
+            catch (Exception ex)
             {
-                MessageBox.Show("Підпис не дійсний!", "Помилка!");
+                MessageBox.Show("Не вдалося перевірити підпис!\n" + ex.Message, "Помилка!");
             }
 
         }

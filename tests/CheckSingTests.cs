@@ -39,6 +39,7 @@ public class CheckSingTests
         SignOperations sign = SignOperationsTests.Sign("message");
         Assert.Equal("Успіх!", Check("message", sign));
         Assert.Equal("Помилка!", Check("changed message", sign));
+        Assert.Equal("Помилка!", Check(null, sign));
     }
 
     [Fact]
