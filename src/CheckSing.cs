@@ -99,9 +99,9 @@ namespace SM2_Sign
                 s = new BigInteger(sign_data, 10);
                 hash = SM3.SM3Array(msgBytes);
                 h = new BigInteger(SMUtils.arrayToHex(hash), 16);
-                ECPointFp srg = g.multiply(s);
-                ECPointFp th = publicKeyPoint.multiply(h);
-                if (srg.equals(th))
+                ECPointFp sG = g.multiply(s);
+                ECPointFp pkH = publicKeyPoint.multiply(h);
+                if (sG.equals(pkH))
                 {
                     MessageBox.Show("Підпис дійсний!", "Успіх!");
                 }
